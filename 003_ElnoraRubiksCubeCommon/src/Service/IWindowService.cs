@@ -1,0 +1,9 @@
+namespace Elnora.RubiksCube.Common.Service
+{
+    /// <summary>
+    /// Window service interface.
+    /// </summary>
+    public interface IWindowService : IShowWindow
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Elnora.DemoApp
+{
+    public partial class App : Application
+    {
+    }
+}
