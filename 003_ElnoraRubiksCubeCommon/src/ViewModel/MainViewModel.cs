@@ -95,19 +95,21 @@ namespace Elnora.RubiksCube.Common.ViewModel
 
         private void MoveIntoView()
         {
-            // The window is pulled back only when its centre lies past the bottom or right edge.
-            // For example, with a screen height of 1080, Height 600 and Top 900, the centre is at
-            // 1200, so Top becomes 480.
-            if (Top + Height / 2 > SystemParameters.VirtualScreenHeight)
-                Top = SystemParameters.VirtualScreenHeight - Height;
-            if (Left + Width / 2 > SystemParameters.VirtualScreenWidth)
-                Left = SystemParameters.VirtualScreenWidth - Width;
-            // The negative checks run last, so the top-left corner stays on screen even when the
-            // earlier step pushed Top or Left below zero.
-            if (Top < 0)
-                Top = 0;
-            if (Left < 0)
-                Left = 0;
+            // The virtual screen starts at VirtualScreenTop and VirtualScreenLeft, which are
+            // negative when a monitor lies above or left of the primary one. The window is pulled
+            // back only when its centre lies past the bottom or right edge. For example, with the
+            // origin at 0, a screen height of 1080, Height 600 and Top 900, the centre is at 1200,
+            // so Top becomes 480.
+            if (Top + Height / 2 > SystemParameters.VirtualScreenTop + SystemParameters.VirtualScreenHeight)
+                Top = SystemParameters.VirtualScreenTop + SystemParameters.VirtualScreenHeight - Height;
+            if (Left + Width / 2 > SystemParameters.VirtualScreenLeft + SystemParameters.VirtualScreenWidth)
+                Left = SystemParameters.VirtualScreenLeft + SystemParameters.VirtualScreenWidth - Width;
+            // The checks against the origin run last, so the top-left corner stays on screen even
+            // when the earlier step pushed Top or Left past it.
+            if (Top < SystemParameters.VirtualScreenTop)
+                Top = SystemParameters.VirtualScreenTop;
+            if (Left < SystemParameters.VirtualScreenLeft)
+                Left = SystemParameters.VirtualScreenLeft;
         }
     }
 }
