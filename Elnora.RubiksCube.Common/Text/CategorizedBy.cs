@@ -111,10 +111,9 @@ namespace Elnora.RubiksCube.Common.Text
             /// </summary>
             internal const string LoadSettingsCommand = "LoadSettings";
             /// <summary>
-            /// The constant name is spelled differently from its value. Registration and lookup use
-            /// the value "ShowSettings".
+            /// This is the key for the command that shows the settings dialog.
             /// </summary>
-            internal const string ShowSettingshCommand = "ShowSettings";
+            internal const string ShowSettingsCommand = "ShowSettings";
             /// <summary>
             /// This is the key for the command that lists invalid commands.
             /// </summary>
@@ -176,7 +175,7 @@ namespace Elnora.RubiksCube.Common.Text
             /// <summary>
             /// If manager does not contain specified validator.
             /// </summary>
-            internal const string FailedVlidatorMessage = "Can not found validator for property '{0}'";
+            internal const string FailedValidatorMessage = "Can not found validator for property '{0}'";
             /// <summary>
             /// If property is not valid.
             /// </summary>
