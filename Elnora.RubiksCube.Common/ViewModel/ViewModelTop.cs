@@ -22,6 +22,8 @@ namespace Elnora.RubiksCube.Common.ViewModel
     using Service;
     using Service.Empty;
 
+    using Text;
+
     using CommandManager = Managers.Command.CommandManager;
 
     #endregion
@@ -206,7 +208,11 @@ namespace Elnora.RubiksCube.Common.ViewModel
         /// </summary>
         private void ShowInvalidCommands()
         {
-            ShowInvalidPropertiesList(InvalidCommands, "Invalid command(s):", "No any invalid commands");
+            ShowInvalidPropertiesList(
+                InvalidCommands,
+                CategorizedBy.CommandManagerMessages.FailedMessage,
+                CategorizedBy.CommandManagerMessages.SuccessMessage
+                );
         }
 
         /// <summary>
@@ -214,12 +220,20 @@ namespace Elnora.RubiksCube.Common.ViewModel
         /// </summary>
         private void ShowInvalidSettings()
         {
-            ShowInvalidPropertiesList(InvalidSettings, "Invalid setting(s):", "No any invalid settings");
+            ShowInvalidPropertiesList(
+                InvalidSettings,
+                CategorizedBy.SettingsManager.FailedMessage,
+                CategorizedBy.SettingsManager.SuccessMessage
+                );
         }
 
         private void ShowInvalidValidation()
         {
-            ShowInvalidPropertiesList(InvalidValidators, "Invalid validator(s):", "No any invalid validators");
+            ShowInvalidPropertiesList(
+                InvalidValidators,
+                CategorizedBy.ValidationManagerMessages.FailedMessage,
+                CategorizedBy.ValidationManagerMessages.SuccessMessage
+                );
         }
 
         /// <summary>
@@ -289,15 +303,15 @@ namespace Elnora.RubiksCube.Common.ViewModel
         {
             // These names are the keys the string indexer resolves, for example this["Refresh"].
             // Overrides that call base keep them available.
-            RegisterCommand("ShowInvalidCommands", cmd => ShowInvalidCommands());
-            RegisterCommand("ShowInvalidSettings", cmd => ShowInvalidSettings());
-            RegisterCommand("ShowInvalidValidators", cmd => ShowInvalidValidation());
-            RegisterCommand("LoadSettings", cmd => LoadSettings());
-            RegisterCommand("SaveSettings", cmd => SaveSettings());
-            RegisterCommand("ShowSettings", cmd => ShowSettings());
+            RegisterCommand(CategorizedBy.SystemCommands.ShowInvalidCommandsCommand, cmd => ShowInvalidCommands());
+            RegisterCommand(CategorizedBy.SystemCommands.ShowInvalidSettingsCommand, cmd => ShowInvalidSettings());
+            RegisterCommand(CategorizedBy.SystemCommands.ShowInvalidValidatorsCommand, cmd => ShowInvalidValidation());
+            RegisterCommand(CategorizedBy.SystemCommands.LoadSettingsCommand, cmd => LoadSettings());
+            RegisterCommand(CategorizedBy.SystemCommands.SaveSettingsCommand, cmd => SaveSettings());
+            RegisterCommand(CategorizedBy.SystemCommands.ShowSettingsCommand, cmd => ShowSettings());
             // The Refresh command is enabled only while CanRefresh is true.
-            RegisterCommand("Refresh", cmd => Refresh(), param => CanRefresh);
-            RegisterCommand("Update", cmd => UpdateCommands());
+            RegisterCommand(CategorizedBy.SystemCommands.RefreshCommand, cmd => Refresh(), param => CanRefresh);
+            RegisterCommand(CategorizedBy.SystemCommands.UpdateCommandsCommand, cmd => UpdateCommands());
         }
 
         #endregion

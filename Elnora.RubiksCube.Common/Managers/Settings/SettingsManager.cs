@@ -10,6 +10,7 @@ namespace Elnora.RubiksCube.Common.Managers.Settings
     using System.Text;
     using System.Xml;
     using System.Xml.Serialization;
+    using Text;
     using Base;
     using Data;
     using Service;
@@ -342,9 +343,7 @@ namespace Elnora.RubiksCube.Common.Managers.Settings
                 // Failures go through the ShowError delegate rather than being rethrown.
                 // ViewModelTop points that delegate at its own window service.
                 ShowError(string.Format(
-                    "The setting '{0}' could not be found or can't be cast to '{1}'\r\n"
-                    + "Exception Message:\r\n"
-                    + "{2}",
+                    CategorizedBy.SettingsManager.CastErrorMessage,
                     settingName,
                     typeof(T).Name,
                     e.Message
@@ -440,14 +439,12 @@ namespace Elnora.RubiksCube.Common.Managers.Settings
                     // replaced window service does not see these errors. Deserialize throws before
                     // AddRange, so the returned list stays empty.
                     System.Windows.MessageBox.Show(string.Format(
-                        "The setting '{0}' could not be found or can't be cast to '{1}'\r\n"
-                        + "Exception Message:\r\n"
-                        + "{2}",
+                        CategorizedBy.SettingsManager.CastErrorMessage,
                         settingName,
                         typeof(T).Name,
                         e.Message
                         ),
-                        "Error",
+                        CategorizedBy.WindowTitles.ErrorWindowTitle,
                         System.Windows.MessageBoxButton.OK,
                         System.Windows.MessageBoxImage.Hand
                         );
@@ -465,7 +462,7 @@ namespace Elnora.RubiksCube.Common.Managers.Settings
         {
             // The key "ConnectionStrings" must match the one in LoadConnectionStrings. Saving only
             // happens if that setting already exists.
-            SaveList(connections, "ConnectionStrings");
+            SaveList(connections, CategorizedBy.SystemSettings.ConnectionStringsSetting);
         }
 
         /// <summary>
@@ -476,7 +473,7 @@ namespace Elnora.RubiksCube.Common.Managers.Settings
         {
             // This reads the key written by SaveConnectionString. The result is empty if nothing
             // was stored or the XML does not parse.
-            return RestoreList<DataAccessSetting>("ConnectionStrings");
+            return RestoreList<DataAccessSetting>(CategorizedBy.SystemSettings.ConnectionStringsSetting);
         }
 
         #endregion
@@ -491,7 +488,7 @@ namespace Elnora.RubiksCube.Common.Managers.Settings
         {
             // The base class has no dialog. Returning Exception rather than Save stops
             // ViewModelTop.ShowSettings from saving and reloading.
-            view.ShowWarning("No any associated dialog for display settings");
+            view.ShowWarning(CategorizedBy.SettingsManager.NoSettingsDialogMessage);
             return WindowResult.Exception;
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using Elnora.RubiksCube.Common.Service;
+using Elnora.RubiksCube.Common.Text;
 
 namespace Elnora.RubiksCube.Common.Service.Empty
 {
@@ -18,8 +19,8 @@ namespace Elnora.RubiksCube.Common.Service.Empty
             // Every overload ends here. The caption is always "Error" with the Hand icon, whatever
             // kind of message was asked for. A null or blank message shows only the first line.
             MessageBox.Show(
-                    String.Format("Window Service is empty\r\n{0}", String.IsNullOrWhiteSpace(message) ? String.Empty : message),
-                    "Error",
+                    String.Format(CategorizedBy.WindowServiceMessages.FailedMessage, String.IsNullOrWhiteSpace(message) ? String.Empty : message),
+                    CategorizedBy.WindowTitles.ErrorWindowTitle,
                     MessageBoxButton.OK,
                     MessageBoxImage.Hand
                 );

@@ -1,4 +1,5 @@
 using System.Windows;
+using Elnora.RubiksCube.Common.Text;
 
 namespace Elnora.RubiksCube.Common.Service.Linked
 {
@@ -38,7 +39,7 @@ namespace Elnora.RubiksCube.Common.Service.Linked
             MessageBox.Show(
                     LinkedWindow,
                     message,
-                    string.IsNullOrWhiteSpace(caption) ? "Error" : caption,
+                    string.IsNullOrWhiteSpace(caption) ? CategorizedBy.WindowTitles.ErrorWindowTitle : caption,
                     MessageBoxButton.OK,
                     MessageBoxImage.Hand
                 );
@@ -64,7 +65,7 @@ namespace Elnora.RubiksCube.Common.Service.Linked
             MessageBox.Show(
                     LinkedWindow,
                     message,
-                    string.IsNullOrWhiteSpace(caption) ? "Information" : caption,
+                    string.IsNullOrWhiteSpace(caption) ? CategorizedBy.WindowTitles.MessageWindowTitle : caption,
                     MessageBoxButton.OK,
                     MessageBoxImage.Asterisk
                 );
@@ -90,7 +91,7 @@ namespace Elnora.RubiksCube.Common.Service.Linked
             MessageBox.Show(
                     LinkedWindow,
                     message,
-                    string.IsNullOrWhiteSpace(caption) ? "Warning" : caption,
+                    string.IsNullOrWhiteSpace(caption) ? CategorizedBy.WindowTitles.WarningWindowTitle : caption,
                     MessageBoxButton.OK,
                     MessageBoxImage.Exclamation
                 );
