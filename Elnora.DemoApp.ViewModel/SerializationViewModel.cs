@@ -33,8 +33,8 @@ namespace Elnora.DemoApp.ViewModel
                 {
                     // The binder is set only on load; saving writes the collection's own runtime
                     // type, which the load binder must still accept.
-                    var node = new BinaryFormatter();
-                    node.Serialize(fs, DataObjects);
+                    var formatter = new BinaryFormatter();
+                    formatter.Serialize(fs, DataObjects);
                 }
             }
             catch (IOException e)
@@ -51,10 +51,10 @@ namespace Elnora.DemoApp.ViewModel
                 {
                     // The binder limits which types the stream may name, so an unexpected type
                     // fails with a SerializationException instead of being created.
-                    var node = new BinaryFormatter { Binder = new DataObjectsBinder() };
+                    var formatter = new BinaryFormatter { Binder = new DataObjectsBinder() };
                     // The cast throws InvalidCastException if the file holds some other allowed
                     // type; only IOException is caught here.
-                    var loadedDataObjects = (ICollection<SimpleDataObject>)node.Deserialize(fs);
+                    var loadedDataObjects = (ICollection<SimpleDataObject>)formatter.Deserialize(fs);
                     // The list is cleared only after deserialization succeeded, so a failed load
                     // leaves the current objects in place.
                     DataObjects.Clear();
@@ -75,7 +75,10 @@ namespace Elnora.DemoApp.ViewModel
 
             // Pairs every invalid character with every character of the name; any equal pair
             // rejects it.
-            if (Path.GetInvalidFileNameChars().SelectMany(invalidPathChar => fileName.ToCharArray(), (invalidPathChar, c) => new {invalidPathChar, c}).Where(c => c.c == c.invalidPathChar).Select(c => c.invalidPathChar).Any())
+            if ((from invalidFileNameChar in Path.GetInvalidFileNameChars()
+                 from c in fileName.ToCharArray()
+                 where c == invalidFileNameChar
+                 select invalidFileNameChar).Any())
                 return false;
 
             return true;
@@ -86,7 +89,10 @@ namespace Elnora.DemoApp.ViewModel
             if (string.IsNullOrWhiteSpace(path))
                 return false;
 
-            if (Path.GetInvalidPathChars().SelectMany(invalidPathChar => path.ToCharArray(), (invalidPathChar, c) => new {invalidPathChar, c}).Where(c => c.c == c.invalidPathChar).Select(c => c.invalidPathChar).Any())
+            if ((from invalidPathChar in Path.GetInvalidPathChars()
+                 from c in path.ToCharArray()
+                 where c == invalidPathChar
+                 select invalidPathChar).Any())
                 return false;
 
             return true;
