@@ -8,7 +8,7 @@ namespace Elnora.DemoApp.ViewModel
     /// The false flag is passed to ValidateByManagerAttribute; this class checks its properties
     /// itself through Validate.
     /// </summary>
-    [ValidateByManagerAttribute(false)]
+    [ValidateByManager(false)]
     public sealed class SimpleValidationViewModel : BaseValidationViewModel
     {
         protected override bool Valid()

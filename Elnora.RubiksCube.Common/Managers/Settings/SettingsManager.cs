@@ -446,7 +446,7 @@ namespace Elnora.RubiksCube.Common.Managers.Settings
                         ),
                         CategorizedBy.WindowTitles.ErrorWindowTitle,
                         System.Windows.MessageBoxButton.OK,
-                        System.Windows.MessageBoxImage.Hand
+                        System.Windows.MessageBoxImage.Error
                         );
                 }
             }

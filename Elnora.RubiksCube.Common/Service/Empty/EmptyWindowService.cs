@@ -16,13 +16,13 @@ namespace Elnora.RubiksCube.Common.Service.Empty
         /// <param name="message">The message.</param>
         public void ShowError(string message)
         {
-            // Every overload ends here. The caption is always "Error" with the Hand icon, whatever
+            // Every overload ends here. The caption is always "Error" with the Error icon, whatever
             // kind of message was asked for. A null or blank message shows only the first line.
             MessageBox.Show(
                     String.Format(CategorizedBy.WindowServiceMessages.FailedMessage, String.IsNullOrWhiteSpace(message) ? String.Empty : message),
                     CategorizedBy.WindowTitles.ErrorWindowTitle,
                     MessageBoxButton.OK,
-                    MessageBoxImage.Hand
+                    MessageBoxImage.Error
                 );
         }
 

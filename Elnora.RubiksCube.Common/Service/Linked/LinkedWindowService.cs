@@ -41,7 +41,7 @@ namespace Elnora.RubiksCube.Common.Service.Linked
                     message,
                     string.IsNullOrWhiteSpace(caption) ? CategorizedBy.WindowTitles.ErrorWindowTitle : caption,
                     MessageBoxButton.OK,
-                    MessageBoxImage.Hand
+                    MessageBoxImage.Error
                 );
         }
 
@@ -61,13 +61,13 @@ namespace Elnora.RubiksCube.Common.Service.Linked
         /// <param name="caption">The caption.</param>
         public void ShowMessage(string message, string caption)
         {
-            // A blank caption falls back to "Information", shown with the Asterisk icon.
+            // A blank caption falls back to "Information", shown with the Information icon.
             MessageBox.Show(
                     LinkedWindow,
                     message,
                     string.IsNullOrWhiteSpace(caption) ? CategorizedBy.WindowTitles.MessageWindowTitle : caption,
                     MessageBoxButton.OK,
-                    MessageBoxImage.Asterisk
+                    MessageBoxImage.Information
                 );
         }
 
@@ -87,13 +87,13 @@ namespace Elnora.RubiksCube.Common.Service.Linked
         /// <param name="caption">The caption.</param>
         public void ShowWarning(string message, string caption)
         {
-            // A blank caption falls back to "Warning", shown with the Exclamation icon.
+            // A blank caption falls back to "Warning", shown with the Warning icon.
             MessageBox.Show(
                     LinkedWindow,
                     message,
                     string.IsNullOrWhiteSpace(caption) ? CategorizedBy.WindowTitles.WarningWindowTitle : caption,
                     MessageBoxButton.OK,
-                    MessageBoxImage.Exclamation
+                    MessageBoxImage.Warning
                 );
         }
 
